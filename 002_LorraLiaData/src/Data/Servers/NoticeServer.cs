@@ -1,0 +1,62 @@
+namespace LorraLia.Data.Servers
+{
+    #region 引用
+    using LorraLia.Data.Common;
+    using LorraLia.Data.Models;
+    using RestSharp;
+    using System;
+    using System.Collections.Generic;
+    #endregion
+    /// <summary>
+    /// 通知公告服务器类
+    /// </summary>
+    public static class NoticeServer
+    {
+        //服务器地址
+        private static string _url = SetConfig.Homeurl;
+
+        /// <summary>
+        /// 获取 公告通知
+        /// 若有 返回
+        /// 若无 返回 new List<Notice>()
+        /// </summary>
+        /// <param name="userId"></param>
+        /// <returns></returns>
+        public static List<Notice> GetByUserId(long userId)
+        {
+            List<Notice> list = new List<Notice>();
+            IList<Parameter> para = new List<Parameter>();
+            para.Add(new Parameter()
+            {
+                Name = "userId",
+                Value = userId,
+                Type = ParameterType.QueryString
+            });
+
+            try
+            {
+                var s = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetNotice, para, Method.GET);
+                if (s.st == 0)
+                {
+                    var a = s.msg.list;//通知列表
+                    //循环通知列表添加到返回列表
+                    foreach (var item in a)
+                    {
+                        Notice v = new Notice();
+                        v.UserId = item.UserId;
+                        v.UserName = item.UserName;
+                        v.Body = StringHelp.RemoveHtmlTags(Convert.ToString(item.Body));
+                        v.CreateTime = Convert.ToDateTime(item.DateTime).ToString("M月d日");
+                        v.NoticesId = item.NoticesId;
+                        list.Add(v);
+                    }
+                }
+            }
+            catch
+            {
+            }
+            return list;
+        }
+
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+
+namespace LorraLia.Data.Common
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Xml;
+
+    public class UserLog
+    {
+        public List<Users> ReadUserLog(string path)
+        {
+            var userList = new List<Users>();
+            try
+            {
+                var doc = new XmlDocument();
+                doc.Load(path); //加载XML文件
+              
+                XmlNodeList infolist = doc.DocumentElement.ChildNodes;
+                Users model;
+                foreach (XmlNode node in infolist)
+                {
+                    model = new Users();
+                    model.UserId = node.Attributes["UserId"].Value;
+                    model.UserAccount = node.Attributes["UserAccount"].Value;
+                    model.UserPassWord = node.Attributes["UserPassWord"].Value;
+                    if (!string.IsNullOrEmpty(node.Attributes["Remember"].Value))
+                    {
+                        model.Remember = bool.Parse(node.Attributes["Remember"].Value);
+                        userList.Add(model);
+                    }
+
+                }
+            }
+            catch 
+            {
+                
+            }
+            return userList;
+        }
+        public void WiterXml(string path, Users model)
+        {
+            var doc = new XmlDocument();
+            if (!File.Exists(path))
+            {
+                doc.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\" ?><Data></Data>");
+            }
+            else
+            {
+                doc.Load(path);
+            }
+            var infolist = doc.DocumentElement.ChildNodes;//取得Info节点
+            XmlNode node = null;
+            foreach (XmlNode infonode in infolist)
+            {
+                if (model.UserAccount == infonode.Attributes["UserAccount"].Value)
+                {
+                    node = infonode;
+                    break;
+                }
+            }
+            if (node != null)
+            {
+                var infoElement = (XmlElement)node; //将节点转换为元素，以便于设置元素特性值
+                infoElement.SetAttribute("UserPassWord",model.UserPassWord);
+                infoElement.SetAttribute("Remember",model.Remember.ToString());
+            }
+            else
+            {
+                //如果是新建信息记录元素则需要增加下面几行
+                var infoElement = doc.CreateElement("Info");
+                XmlNode attribute = doc.CreateNode(XmlNodeType.Attribute, "UserId", null);//创建元素特性
+                attribute.Value = model.UserId;
+                infoElement.Attributes.SetNamedItem(attribute);//在元素里设置特性
+                attribute = doc.CreateNode(XmlNodeType.Attribute, "UserAccount", null);//创建元素特性
+                attribute.Value = model.UserAccount;
+                infoElement.Attributes.SetNamedItem(attribute);//在元素里设置特性
+                attribute = doc.CreateNode(XmlNodeType.Attribute, "UserPassWord", null);
+                attribute.Value = model.UserPassWord;
+                infoElement.Attributes.SetNamedItem(attribute);
+                attribute = doc.CreateNode(XmlNodeType.Attribute, "Remember", null);
+                attribute.Value = model.Remember.ToString();
+                infoElement.Attributes.SetNamedItem(attribute);
+                doc.DocumentElement.AppendChild(infoElement);//在节点中加入子元素
+            }
+            doc.Save(path);//保存对XML文件的修改
+        }
+    }
+}

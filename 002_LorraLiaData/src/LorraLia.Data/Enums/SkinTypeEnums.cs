@@ -1,0 +1,7 @@
+namespace LorraLia.Data.Enums
+{
+   public enum SkinTypeEnums
+    {
+        绿色 = 0
+    }
+}

@@ -1,0 +1,85 @@
+namespace LorraLia.Data.Models
+{
+    public class Comment
+    {
+
+        public long Id { get; set; }
+
+        public long CommentId { get; set; }
+
+        public string DateTime { get; set; }
+
+        public long UserId { get; set; }
+
+        public string UserName { get; set; }
+
+        public string Body { get; set; }
+
+        public int TypeId { get; set; }
+
+        public string ObjectBody { get; set; }
+
+        public string PicHeader
+        {
+            get
+            {
+                return LorraLia.Data.Common.UrlExtension.UserHeader(this.UserId);
+            }
+        }
+
+
+        public long ObjectId { get; set; }
+
+        public string UserUrl
+        {
+            get
+            {
+                return LorraLia.Data.Common.UrlExtension.UserSpaceUrl(this.UserId);
+            }
+        }
+
+
+        public string ObjText
+        {
+            get
+            {
+                string str = "";
+                switch (this.TypeId)
+                {
+                    case 1:
+                        str = "微博：" + this.ObjectBody;
+                        break;
+                    case 2:
+                        str = "日志：" + this.ObjectBody;
+                        break;
+                    case 3:
+                        str = "照片：" + this.ObjectBody;
+                        break;
+                }
+                return str;
+            }
+        }
+
+        public string Url
+        {
+            get
+            {
+                string str = "";
+                switch (this.TypeId)
+                {
+                    case 1:
+                        str = LorraLia.Data.Common.UrlExtension.MicroblogUrl(this.UserId,this.ObjectId);
+                        break;
+                    case 2:
+                        str = LorraLia.Data.Common.UrlExtension.BlogUrl(this.UserId, this.ObjectId);
+                        break;
+                    case 3:
+                        str = LorraLia.Data.Common.UrlExtension.PhotoUrl(this.UserId, this.ObjectId);
+                        break;
+                }
+                return str;
+            }
+        }
+
+    }
+}

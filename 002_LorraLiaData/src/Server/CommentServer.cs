@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using LorraLia.Data.Models;
+using LorraLia.Data.Common;
+using RestSharp;
+
+namespace LorraLia.Data.Servers
+{
+    public static class CommentServer
+    {
+        #region Private Fields
+
+        /// <summary>
+        /// Api网址
+        /// </summary>
+        private static readonly string _url = SetConfig.Homeurl;
+        #endregion Private Fields
+        #region Public Methods
+
+        //分页获取用户的评论（个人）
+        public static IList<Comment> GetByUserId(long userId, int pageIndex, int pageSize)
+        {
+            List<Comment> comments = new List<Comment>();
+            IList<Parameter> urldic = new List<Parameter>();
+            urldic.Add(new Parameter { Name = "userId", Value = userId, Type = ParameterType.QueryString });
+            urldic.Add(new Parameter { Name = "pageIndex", Value = pageIndex, Type = ParameterType.QueryString });
+            urldic.Add(new Parameter { Name = "pageSize", Value = pageSize, Type = ParameterType.QueryString });
+
+            try
+            {
+                var json = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetMyAt, urldic, Method.GET);
+                if (json.st == 0)
+                {
+                    dynamic jsondate = json.msg.list;
+
+                    foreach (dynamic data in jsondate)
+                    {
+                        comments.Add(new Comment
+                        {
+                            Body = data.Body,
+                            DateTime = Convert.ToDateTime(data.DateTime).ToString("M月d日"),
+                            UserId = data.UserId,
+                            UserName = data.UserName,
+                            ObjectBody = data.ObjectBody,
+                            CommentId = data.CommenId,
+                            TypeId = data.TypeId,
+                            ObjectId = data.TypeId == 1 ? data.MicroblogId : (data.TypeId == 2 ? data.BlogId : (data.TypeId == 3 ? data.PhtotId : 0))
+                        });
+                    }
+                }
+            }
+            catch
+            {
+            }
+            return comments;
+        }
+        #endregion Public Methods
+    }
+}
