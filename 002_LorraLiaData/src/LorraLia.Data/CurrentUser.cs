@@ -35,5 +35,13 @@ namespace LorraLia.Data
         public static int UserRole { get; set; }
 
         public static string UserAccount { get; set; }
+
+        public static string Province { get; set; }
+
+        public static string City { get; set; }
+
+        public static string Area { get; set; }
+
+        public static bool IsOldAccount { get; set; }
     }
 }

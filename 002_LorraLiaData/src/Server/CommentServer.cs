@@ -23,9 +23,9 @@ namespace LorraLia.Data.Servers
         {
             List<Comment> comments = new List<Comment>();
             IList<Parameter> urldic = new List<Parameter>();
-            urldic.Add(new Parameter { Name = "userId", Value = userId, Type = ParameterType.QueryString });
-            urldic.Add(new Parameter { Name = "pageIndex", Value = pageIndex, Type = ParameterType.QueryString });
-            urldic.Add(new Parameter { Name = "pageSize", Value = pageSize, Type = ParameterType.QueryString });
+            urldic.Add(new Parameter("userId", userId, ParameterType.QueryString));
+            urldic.Add(new Parameter("pageIndex", pageIndex, ParameterType.QueryString));
+            urldic.Add(new Parameter("pageSize", pageSize, ParameterType.QueryString));
 
             try
             {

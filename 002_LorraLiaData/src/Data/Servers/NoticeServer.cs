@@ -26,12 +26,7 @@ namespace LorraLia.Data.Servers
         {
             List<Notice> list = new List<Notice>();
             IList<Parameter> para = new List<Parameter>();
-            para.Add(new Parameter()
-            {
-                Name = "userId",
-                Value = userId,
-                Type = ParameterType.QueryString
-            });
+            para.Add(new Parameter("userId", userId, ParameterType.QueryString));
 
             try
             {

@@ -2,6 +2,7 @@ namespace LorraLia.Data.Enums
 {
    public enum SkinTypeEnums
     {
-        绿色 = 0
+        绿色 = 0,
+        Default = 绿色
     }
 }

@@ -24,9 +24,9 @@ namespace LorraLia.Data.Servers
       {
           List<Activity> list = new List<Activity>();
           IList<Parameter> parms = new List<Parameter>();
-          parms.Add(new Parameter { Name = "typeId", Value = typeId, Type = ParameterType.QueryString });
-          parms.Add(new Parameter { Name = "pageSize", Value = pageSize, Type = ParameterType.QueryString });
-          parms.Add(new Parameter { Name = "pageIndex", Value = pageIndex, Type = ParameterType.QueryString });
+          parms.Add(new Parameter("typeId", typeId, ParameterType.QueryString));
+          parms.Add(new Parameter("pageSize", pageSize, ParameterType.QueryString));
+          parms.Add(new Parameter("pageIndex", pageIndex, ParameterType.QueryString));
           try
           {
               var jdata = HttpRequestHelp.GetJsonDateByUrl(SetConfig.Homeurl, SetConfig.GetSiteActivity, parms, Method.GET);
@@ -59,7 +59,7 @@ namespace LorraLia.Data.Servers
                               break;
                           case "3":
                               msg = "上传了照片";
-                              url = UrlExtension.BlogUrl(uid, (long)item.AlbumId);
+                              url = UrlExtension.AlbumUrl(uid, (long)item.AlbumId);
                               break;
                       }
                       act.ActivityType = msg;

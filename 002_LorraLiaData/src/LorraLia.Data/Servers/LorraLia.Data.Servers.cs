@@ -20,8 +20,8 @@ namespace LorraLia.Data.Servers
         {
             IList<Parameter> param = new List<Parameter>()
             {
-                new Parameter(){ Name ="userId",Value = userId,Type =ParameterType.QueryString},
-                new Parameter(){ Name = "toKen",Value = token,Type =ParameterType.QueryString}
+                new Parameter("userId", userId, ParameterType.QueryString),
+                new Parameter("toKen", token, ParameterType.QueryString)
             };
             try
             {
@@ -57,10 +57,10 @@ namespace LorraLia.Data.Servers
         {
             IList<Parameter> param = new List<Parameter>()
             {
-                new Parameter(){ Name ="UserId",Value = model.UserId,Type =ParameterType.QueryString},
-                new Parameter(){ Name = "Gender",Value = model.Gender,Type =ParameterType.QueryString},
-                new Parameter(){ Name = "Birthday",Value = model.Birthday,Type =ParameterType.QueryString},
-                new Parameter(){ Name = "Introduction",Value = model.Introduction,Type =ParameterType.QueryString}
+                new Parameter("UserId", model.UserId, ParameterType.QueryString),
+                new Parameter("Gender", model.Gender, ParameterType.QueryString),
+                new Parameter("Birthday", model.Birthday, ParameterType.QueryString),
+                new Parameter("Introduction", model.Introduction, ParameterType.QueryString)
             };
             try
             {
@@ -82,7 +82,7 @@ namespace LorraLia.Data.Servers
         {
             IList<Parameter> param = new List<Parameter>()
             {
-                new Parameter(){ Name ="UserId",Value = userId,Type =ParameterType.QueryString}
+                new Parameter("UserId", userId, ParameterType.QueryString)
             };
             try
             {

@@ -17,12 +17,7 @@ namespace LorraLia.Data.Servers
         {
             var list = new List<Message>();
             IList<RestSharp.Parameter> parameters = new List<Parameter>();
-            parameters.Add(new Parameter()
-            {
-                Name = "userId",
-                Value = userId,
-                Type = ParameterType.QueryString
-            });
+            parameters.Add(new Parameter("userId", userId, ParameterType.QueryString));
 
             try
             {
@@ -65,24 +60,9 @@ namespace LorraLia.Data.Servers
         public static bool SendMessage(long userId, long toUserId, string body)
         {
             IList<RestSharp.Parameter> parameters = new List<Parameter>();
-            parameters.Add(new Parameter()
-            {
-                Name = "UserId",
-                Value = userId,
-                Type = ParameterType.QueryString
-            });
-            parameters.Add(new Parameter()
-            {
-                Name = "ToUserIds",
-                Value = toUserId,
-                Type = ParameterType.QueryString
-            });
-            parameters.Add(new Parameter()
-            {
-                Name = "Body",
-                Value = body,
-                Type = ParameterType.QueryString
-            });
+            parameters.Add(new Parameter("UserId", userId, ParameterType.QueryString));
+            parameters.Add(new Parameter("ToUserIds", toUserId, ParameterType.QueryString));
+            parameters.Add(new Parameter("Body", body, ParameterType.QueryString));
 
             try
             {

@@ -1,7 +1,7 @@
 using LorraLia.Data.Enums;
 using System.Collections.Generic;
 
-namespace LorraLia.Data
+namespace LorraLia.Data.Common
 {
     public static class UrlExtension
     {
@@ -82,17 +82,17 @@ namespace LorraLia.Data
             return string.Format(SetConfig.Homeurl + "/u/{0}/Photo/Home", userId); 
         }
 
-        public static string MyNotice(long userId)
+        public static string MyNotice(this long userId)
         {
             return string.Format(Data.SetConfig.Homeurl + "/u/{0}/MessageCenter/ListNotices", userId);
         }
 
-        public static string MyInvitations(long userId)
+        public static string MyInvitations(this long userId)
         {
             return string.Format(Data.SetConfig.Homeurl + "/u/{0}/MessageCenter/ListInvitations", userId);
         }
 
-        public static string MyComment(long userId)
+        public static string MyComment(this long userId)
         {
             return string.Format(Data.SetConfig.Homeurl + "/u/{0}/MessageCenter/AtMeComments", userId);
         }

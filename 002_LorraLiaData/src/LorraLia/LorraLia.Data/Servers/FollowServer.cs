@@ -19,7 +19,7 @@ namespace LorraLia.Data.Servers
         {
             List<Category> List = new List<Category>();
             var ParamList = new List<Parameter>();
-            ParamList.Add(new Parameter { Name = "userId", Value = userId, Type = ParameterType.GetOrPost });
+            ParamList.Add(new Parameter("userId", userId, ParameterType.GetOrPost));
             try
             {
                 dynamic Jarr = HttpRequestHelp.GetJsonDateByUrl(SetConfig.Homeurl, SetConfig.GetFollowGroups, ParamList, Method.GET);
@@ -64,10 +64,10 @@ namespace LorraLia.Data.Servers
         {
             List<Follow> List = new List<Follow>();
             var ParamList = new List<Parameter>();
-            ParamList.Add(new Parameter { Name = "userId", Value = userId, Type = ParameterType.GetOrPost });
-            ParamList.Add(new Parameter { Name = "groupId", Value = groupId, Type = ParameterType.GetOrPost });
-            ParamList.Add(new Parameter { Name = "pageIndex", Value = pageIndex, Type = ParameterType.GetOrPost });
-            ParamList.Add(new Parameter { Name = "pageSize", Value = pageSize, Type = ParameterType.GetOrPost });
+            ParamList.Add(new Parameter("userId", userId, ParameterType.GetOrPost));
+            ParamList.Add(new Parameter("groupId", groupId, ParameterType.GetOrPost));
+            ParamList.Add(new Parameter("pageIndex", pageIndex, ParameterType.GetOrPost));
+            ParamList.Add(new Parameter("pageSize", pageSize, ParameterType.GetOrPost));
             try
             {
                 dynamic Jarr = HttpRequestHelp.GetJsonDateByUrl(SetConfig.Homeurl, SetConfig.GetFollow, ParamList, Method.GET);

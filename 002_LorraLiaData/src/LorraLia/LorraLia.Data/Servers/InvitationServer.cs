@@ -24,7 +24,7 @@ namespace LorraLia.Data.Servers
         {
             List<Invitation> list = new List<Invitation>();
             IList<Parameter> para = new List<Parameter>();
-            para.Add(new Parameter { Name = "userId", Value = userId, Type = ParameterType.QueryString });
+            para.Add(new Parameter("userId", userId, ParameterType.QueryString));
             try
             {
                 var data = Common.HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetInvitation, para, Method.GET);
@@ -63,7 +63,7 @@ namespace LorraLia.Data.Servers
         public static bool AcceptInvitation(long invitationId = 0)
         {
             IList<Parameter> para = new List<Parameter>();
-            para.Add(new Parameter { Name = "invitationId", Value = invitationId, Type = ParameterType.QueryString });
+            para.Add(new Parameter("invitationId", invitationId, ParameterType.QueryString));
             try
             {
                 var data = Common.HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.PostAcceptInvitation, para, Method.POST);
@@ -87,7 +87,7 @@ namespace LorraLia.Data.Servers
         public static bool RefuseInvitation(long invitationId = 0)
         {
             IList<Parameter> para = new List<Parameter>();
-            para.Add(new Parameter { Name = "invitationId", Value = invitationId, Type = ParameterType.QueryString });
+            para.Add(new Parameter("invitationId", invitationId, ParameterType.QueryString));
             try
             {
                 var data = Common.HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.PostRefuseInvitation, para, Method.POST);

@@ -23,9 +23,9 @@ namespace LorraLia.Data.Servers
         {
             List<GongGao> list = new List<GongGao>();
             IList<Parameter> parameters = new List<Parameter>();
-            parameters.Add(new Parameter { Name = "schoolid", Value = schoolId, Type = ParameterType.QueryString });
-            parameters.Add(new Parameter { Name = "pagesize", Value = pageSize, Type = ParameterType.QueryString });
-            parameters.Add(new Parameter { Name = "currpage", Value = pageInde, Type = ParameterType.QueryString });
+            parameters.Add(new Parameter("schoolid", schoolId, ParameterType.QueryString));
+            parameters.Add(new Parameter("pagesize", pageSize, ParameterType.QueryString));
+            parameters.Add(new Parameter("currpage", pageInde, ParameterType.QueryString));
             try
             {
                 var jsonStr = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetGongGao, parameters, Method.GET);
