@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
 using LorraLia.Data;
+using LorraLia.Data.Common;
 using LorraLia.Data.Models;
 using LorraLia.Data.Servers;
 namespace LorraLia
