@@ -60,7 +60,7 @@ namespace Microsoft.VisualBasic.PowerPacks
             int top = 0;
             foreach (object element in (dataSource as IEnumerable) ?? new object[0])
             {
-                var item = new DataRepeaterItem { Location = new Point(0, top), Size = ItemTemplate.Size, BackColor = ItemTemplate.BackColor };
+                var item = new DataRepeaterItem { Location = new Point(0, top), Size = ItemTemplate.Size };
                 foreach (Control control in ItemTemplate.Controls)
                 {
                     item.Controls.Add(Copy(control, element));
