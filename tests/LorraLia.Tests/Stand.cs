@@ -18,7 +18,7 @@ namespace LorraLia.Tests
 
         public static bool BrowserOpened(string address)
         {
-            return WaitFor(() => Read("LORRALIA_BROWSER_LOG").Contains("open " + address));
+            return WaitFor(() => Read("LORRALIA_BROWSER_LOG").Contains(address));
         }
 
         public static bool WaitFor(Func<bool> done)

@@ -352,7 +352,7 @@ namespace LorraLia
             }
             else
             {
-                xml.Load(path);
+                xml.LoadXml(File.ReadAllText(path));
             }
             XmlNode node = xml.SelectSingleNode("/Installation");
             string nvalue = node.InnerText;

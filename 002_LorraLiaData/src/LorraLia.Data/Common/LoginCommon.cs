@@ -16,7 +16,7 @@ namespace LorraLia.Data.Common
             try
             {
                 var doc = new XmlDocument();
-                doc.Load(path); //加载XML文件
+                doc.LoadXml(File.ReadAllText(path)); //加载XML文件
               
                 XmlNodeList infolist = doc.DocumentElement.ChildNodes;
                 Users model;
@@ -49,7 +49,7 @@ namespace LorraLia.Data.Common
             }
             else
             {
-                doc.Load(path);
+                doc.LoadXml(File.ReadAllText(path));
             }
             var infolist = doc.DocumentElement.ChildNodes;//取得Info节点
             XmlNode node = null;
