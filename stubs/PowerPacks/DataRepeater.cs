@@ -82,7 +82,10 @@ namespace Microsoft.VisualBasic.PowerPacks
             copy.Text = template.Text;
             copy.Font = template.Font;
             copy.ForeColor = template.ForeColor;
-            copy.BackColor = template.BackColor;
+            if (TypeDescriptor.GetProperties(template)["BackColor"].ShouldSerializeValue(template))
+            {
+                copy.BackColor = template.BackColor;
+            }
             copy.Cursor = template.Cursor;
             var picture = template as PictureBox;
             if (picture != null)

@@ -13,12 +13,17 @@ namespace LorraLia.Tests
     /// <summary>
     /// The login window and the message centre as the program joins them, against the stand-ins.
     /// </summary>
-    public class FormTests
+    public class FormTests : IDisposable
     {
         private static readonly string UserLogPath = Application.StartupPath + "\\UserLogData.xml";
         private static readonly string InstallationPath = Application.StartupPath + "\\Installation.xml";
 
         public FormTests()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
         {
             Settings.Default.Reset();
             File.Delete(UserLogPath);

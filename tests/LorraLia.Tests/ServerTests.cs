@@ -113,5 +113,23 @@ namespace LorraLia.Tests
             Assert.False(InvitationServer.AcceptInvitation(999));
             Assert.False(InvitationServer.RefuseInvitation(999));
         }
+
+        [Fact]
+        public void AnUnreachableServerGivesNothing()
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            try
+            {
+                Assert.Empty(ActivityServer.GetSiteActivity(0));
+                Assert.Empty(GongGaoServer.GetBySchoolId(1));
+                Assert.Null(UserInfoSetServer.GetByUserId(1001));
+                Assert.False(MessageServer.SendMessage(1001, 1002, "x"));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
+        }
     }
 }
