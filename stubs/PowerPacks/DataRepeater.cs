@@ -80,13 +80,15 @@ namespace Microsoft.VisualBasic.PowerPacks
             copy.Size = template.Size;
             copy.Padding = template.Padding;
             copy.Text = template.Text;
-            copy.Font = template.Font;
-            copy.ForeColor = template.ForeColor;
-            if (TypeDescriptor.GetProperties(template)["BackColor"].ShouldSerializeValue(template))
+            foreach (string name in new[] { "Font", "ForeColor", "BackColor", "Cursor" })
             {
-                copy.BackColor = template.BackColor;
+                // only what the template sets itself: the rest comes from the repeater, as on the template
+                PropertyDescriptor property = TypeDescriptor.GetProperties(template)[name];
+                if (property.ShouldSerializeValue(template))
+                {
+                    property.SetValue(copy, property.GetValue(template));
+                }
             }
-            copy.Cursor = template.Cursor;
             var picture = template as PictureBox;
             if (picture != null)
             {
