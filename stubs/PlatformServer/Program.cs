@@ -154,11 +154,13 @@ namespace PlatformServer
             if (url.Host == "images.lorratro.example" && path.StartsWith(url.Host + "/avatars/"))
             {
                 byte[] image;
-                if (!photos.TryGetValue(Long(Path.GetFileNameWithoutExtension(url.AbsolutePath)), out image))
+                if (photos.TryGetValue(Long(Path.GetFileNameWithoutExtension(url.AbsolutePath)), out image))
                 {
-                    image = Placeholder();
+                    Send(context, 200, "image/jpeg", image);
+                    return;
                 }
-                Send(context, 200, "image/jpeg", image);
+                // a PNG: Mono's PictureBox does not show a JPEG that it loads from an address
+                Send(context, 200, "image/png", Placeholder());
                 return;
             }
             Send(context, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));
@@ -285,7 +287,7 @@ namespace PlatformServer
                 {
                     graphics.Clear(Color.LightGray);
                 }
-                bitmap.Save(memory, ImageFormat.Jpeg);
+                bitmap.Save(memory, ImageFormat.Png);
                 return memory.ToArray();
             }
         }

@@ -122,8 +122,10 @@ namespace LorraLia.Tests
         [Fact]
         public void AutomaticSignInOnLoad()
         {
+            new UserLog().WiterXml(UserLogPath, new Users { UserId = "1004", UserAccount = "teacher2", UserPassWord = "654321", Remember = true });
             Settings.Default.UserAccount = "teacher2";
             Settings.Default.UserPassWord = "654321";
+            Settings.Default.UserPhoto = UrlExtension.UserHeader(1004);
             Settings.Default.Remember = Settings.Default.Automatic = true;
             using (var login = ShowLogin())
             {

@@ -28,6 +28,7 @@ namespace LorraLia
             ControlBoxActive = theme.ControlBoxActive;
             this.BackColor = theme.BackColor;
             InitializeComponent();
+            pboxPhoto.WaitOnLoad = true; //Mono的PictureBox不能在上一张头像加载中再加载
         }
 
         private void frmLogin_Load(object sender, EventArgs e)
