@@ -49,6 +49,13 @@ namespace Microsoft.VisualBasic.PowerPacks
             }
         }
 
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            // the template is no child of the repeater here, so it is scaled with it by hand, as a child would be
+            ItemTemplate.Scale(factor);
+            base.ScaleControl(factor, specified);
+        }
+
         private void ShowItems()
         {
             SuspendLayout();
