@@ -29,6 +29,7 @@ namespace LorraLia
             this.BackColor = theme.BackColor;
             InitializeComponent();
             pboxPhoto.WaitOnLoad = true; //Mono的PictureBox不能在上一张头像加载中再加载
+            cmbUserAccount.ItemHeight = cmbUserAccount.Font.Height + 1; //Mono的下拉框行高不大于字高时不画账号
         }
 
         private void frmLogin_Load(object sender, EventArgs e)
