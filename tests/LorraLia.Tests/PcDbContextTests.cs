@@ -37,6 +37,24 @@ namespace LorraLia.Tests
                 Assert.Equal(0, sqlite.ExitCode);
             }
 
+            // A fresh domain without shadow copies: Mono finds SQLite.Interop beside System.Data.SQLite, and App.config's
+            // connection strings are intact (xunit's domain on Mono loses them once System.Web's HttpUtility has run).
+            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ShadowCopyFiles = "false";
+            AppDomain domain = AppDomain.CreateDomain("PcDbContext", null, setup);
+            try
+            {
+                domain.DoCallBack(SaveAndReadBack);
+                Assert.Equal(new[] { "1 1 智慧云人人通 v1.0.0.5", "2 2 备课中心 v2.1" }, (string[])domain.GetData("rows"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void SaveAndReadBack()
+        {
             using (var context = new PcDbContext())
             {
                 context.Users.Add(new BaseApplication { AppId = 1, Name = "智慧云人人通", Url = "http://www.lorratro.example", Vision = "v1.0.0.5" });
@@ -45,11 +63,7 @@ namespace LorraLia.Tests
             }
             using (var context = new PcDbContext())
             {
-                var rows = context.Users.OrderBy(a => a.Id).ToList();
-                Assert.Equal(new long[] { 1, 2 }, rows.Select(a => a.Id));
-                Assert.Equal(new[] { "智慧云人人通", "备课中心" }, rows.Select(a => a.Name));
-                Assert.Equal("v2.1", rows[1].Vision);
-                Assert.Equal(2, rows[1].AppId);
+                AppDomain.CurrentDomain.SetData("rows", context.Users.OrderBy(a => a.Id).ToList().Select(a => a.Id + " " + a.AppId + " " + a.Name + " " + a.Vision).ToArray());
             }
         }
     }
