@@ -32,8 +32,9 @@ namespace LorraLia.Example
             var invitations = InvitationServer.GetByUserId(teacher);
             foreach (var i in invitations)
                 Console.WriteLine("invitation {0} {1} {2} {3}", i.InvitationId, i.SenderUserName, i.Body, i.TypeStr);
-            Console.WriteLine("accept {0}: {1}; refuse 999: {2}", invitations[0].InvitationId,
-                InvitationServer.AcceptInvitation(invitations[0].InvitationId), InvitationServer.RefuseInvitation(999));
+            if (invitations.Count > 0)
+                Console.WriteLine("accept {0}: {1}; refuse 999: {2}", invitations[0].InvitationId,
+                    InvitationServer.AcceptInvitation(invitations[0].InvitationId), InvitationServer.RefuseInvitation(999));
 
             var profile = UserInfoSetServer.GetByUserId(teacher);
             profile.Introduction = "语文老师，班主任";

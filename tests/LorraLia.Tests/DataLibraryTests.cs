@@ -37,15 +37,20 @@ namespace LorraLia.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             var log = new UserLog();
-            log.WiterXml(path, new Users { UserId = "7", UserAccount = "amy", UserPassWord = "one", Remember = true });
-            log.WiterXml(path, new Users { UserId = "7", UserAccount = "amy", UserPassWord = "two", Remember = false });
+            log.WiterXml(path, new Users { UserId = "7", UserAccount = "amy", UserPassWord = "pass-one", Remember = true });
+            log.WiterXml(path, new Users { UserId = "7", UserAccount = "amy", UserPassWord = "pass-two", Remember = false });
             log.WiterXml(path, new Users { UserId = "8", UserAccount = "bob", UserPassWord = "", Remember = true });
 
             var users = log.ReadUserLog(path);
             Assert.Equal(new[] { "amy", "bob" }, users.Select(u => u.UserAccount));
-            Assert.Equal("two", users[0].UserPassWord);
+            Assert.Equal("pass-two", users[0].UserPassWord);
             Assert.False(users[0].Remember);
+            Assert.DoesNotContain("pass-", File.ReadAllText(path));
             Assert.Empty(log.ReadUserLog(path + ".missing"));
+
+            // a file written before passwords were encrypted still reads
+            File.WriteAllText(path, "<Data><Info UserId=\"7\" UserAccount=\"amy\" UserPassWord=\"pass-old\" Remember=\"True\" /></Data>");
+            Assert.Equal("pass-old", log.ReadUserLog(path).Single().UserPassWord);
         }
 
         [Fact]

@@ -99,6 +99,7 @@ namespace LorraLia.Tests
             var remembered = new UserLog().ReadUserLog(UserLogPath).Single();
             Assert.Equal("1001", remembered.UserId);
             Assert.Equal("123456", remembered.UserPassWord);
+            Assert.DoesNotContain("123456", File.ReadAllText(UserLogPath));
             Assert.True(Stand.ServerGot("GET http://cm.lorratro.example/Manage/OnlineStatistics?token=" + CurrentUser.Token + "&OnlineStatus=1"));
             Assert.True(Stand.ServerGot("GET http://cm.lorratro.example/Manage/RecordAppInstall?"));
             Assert.Contains(">1</Installation>", File.ReadAllText(InstallationPath));
@@ -169,11 +170,11 @@ namespace LorraLia.Tests
 
                 Click(Find<Label>(announcements.Controls[1], "lblGGTitle"));
                 Assert.True(Stand.BrowserOpened("http://passport.lorratro.example/api/wcookie?auth=YOUR_AUTH_ID&userAccount=teacher&token="));
-                Assert.True(Stand.BrowserOpened("&url=http://a.lorratro.example/ylsyzx/ArticleShow-302.html"));
+                Assert.True(Stand.BrowserOpened("&url=http%3A%2F%2Fa.lorratro.example%2Fylsyzx%2FArticleShow-302.html"));
                 Click(Find<Label>(comments.Controls[0], "lblCmUrl"));
-                Assert.True(Stand.BrowserOpened("&url=http://home.lorratro.example/u/1002/microblog/501"));
+                Assert.True(Stand.BrowserOpened("&url=http%3A%2F%2Fhome.lorratro.example%2Fu%2F1002%2Fmicroblog%2F501"));
                 Click(Find<Label>(centre, "lblCommentMore"));
-                Assert.True(Stand.BrowserOpened("&url=http://home.lorratro.example/u/1001/MessageCenter/AtMeComments"));
+                Assert.True(Stand.BrowserOpened("&url=http%3A%2F%2Fhome.lorratro.example%2Fu%2F1001%2FMessageCenter%2FAtMeComments"));
 
                 var tabs = Find<TabControl>(centre, "skinTabControl1");
                 tabs.SelectedIndex = 2;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Net;
 using Newtonsoft.Json;
 using RestSharp;
 
@@ -37,6 +38,10 @@ namespace LorraLia.Data.Common
         private static dynamic Execute(string url, RestRequest request)
         {
             var response = new RestClient(url).Execute(request);
+            if (!response.IsSuccessful)
+            {
+                throw response.ErrorException ?? new WebException(response.StatusDescription);
+            }
             return JsonConvert.DeserializeObject(response.Content);
         }
     }

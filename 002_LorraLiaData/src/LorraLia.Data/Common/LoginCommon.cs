@@ -6,6 +6,8 @@ namespace LorraLia.Data.Common
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Security.Cryptography;
+    using System.Text;
     using System.Xml;
 
     public class UserLog
@@ -25,7 +27,7 @@ namespace LorraLia.Data.Common
                     model = new Users();
                     model.UserId = node.Attributes["UserId"].Value;
                     model.UserAccount = node.Attributes["UserAccount"].Value;
-                    model.UserPassWord = node.Attributes["UserPassWord"].Value;
+                    model.UserPassWord = Unprotect(node.Attributes["UserPassWord"].Value);
                     if (!string.IsNullOrEmpty(node.Attributes["Remember"].Value))
                     {
                         model.Remember = bool.Parse(node.Attributes["Remember"].Value);
@@ -64,7 +66,7 @@ namespace LorraLia.Data.Common
             if (node != null)
             {
                 var infoElement = (XmlElement)node; //将节点转换为元素，以便于设置元素特性值
-                infoElement.SetAttribute("UserPassWord",model.UserPassWord);
+                infoElement.SetAttribute("UserPassWord",Protect(model.UserPassWord));
                 infoElement.SetAttribute("Remember",model.Remember.ToString());
             }
             else
@@ -78,7 +80,7 @@ namespace LorraLia.Data.Common
                 attribute.Value = model.UserAccount;
                 infoElement.Attributes.SetNamedItem(attribute);//在元素里设置特性
                 attribute = doc.CreateNode(XmlNodeType.Attribute, "UserPassWord", null);
-                attribute.Value = model.UserPassWord;
+                attribute.Value = Protect(model.UserPassWord);
                 infoElement.Attributes.SetNamedItem(attribute);
                 attribute = doc.CreateNode(XmlNodeType.Attribute, "Remember", null);
                 attribute.Value = model.Remember.ToString();
@@ -86,6 +88,30 @@ namespace LorraLia.Data.Common
                 doc.DocumentElement.AppendChild(infoElement);//在节点中加入子元素
             }
             doc.Save(path);//保存对XML文件的修改
+        }
+
+        /// <summary>
+        /// 以当前用户的身份加密密码，本地只存密文（空密码仍为空）
+        /// </summary>
+        public static string Protect(string password)
+        {
+            return string.IsNullOrEmpty(password) ? password
+                : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// 解密Protect存下的密码；以前存下的明文原样返回
+        /// </summary>
+        public static string Unprotect(string password)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(password), null, DataProtectionScope.CurrentUser));
+            }
+            catch
+            {
+                return password;
+            }
         }
     }
 }

@@ -112,6 +112,7 @@ namespace LorraLia.Data.Common
             catch (Exception exc)
             {
                 Console.WriteLine(exc.Message);
+                throw;
             }
         }
 
@@ -147,6 +148,7 @@ namespace LorraLia.Data.Common
             catch (Exception exc)
             {
                 Console.WriteLine(exc.Message);
+                throw;
             }
         }
 
@@ -182,6 +184,7 @@ namespace LorraLia.Data.Common
             catch (Exception exc)
             {
                 Console.WriteLine(exc.Message);
+                throw;
             }
         }
 
