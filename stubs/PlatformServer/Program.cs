@@ -203,7 +203,8 @@ namespace PlatformServer
             {
                 ["SchoolId"] = user["SchoolId"], ["SchoolName"] = School(user)["SchoolName"], ["ClassId"] = user["ClassId"],
                 ["Token"] = token, ["Id"] = user["Id"], ["Integral"] = 10 * Rows("activities").Count(a => (long)a["UserId"] == (long)user["Id"]),
-                ["UserName"] = user["UserName"], ["UserRole"] = user["Role"], ["UserFace"] = "http://images.lorratro.example/Avatars/" + user["Id"] + ".jpg"
+                ["UserName"] = user["UserName"], ["UserRole"] = user["Role"], ["UserFace"] = "http://images.lorratro.example/Avatars/" + user["Id"] + ".jpg",
+                ["AccountCreateTime"] = user["AccountCreateTime"]
             };
         }
 

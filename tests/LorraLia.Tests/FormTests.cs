@@ -76,6 +76,18 @@ namespace LorraLia.Tests
                 button.PerformClick();
                 Assert.Equal("请用教师账号登陆！", SignIn(login, "student", "123456"));
                 Assert.Equal(DialogResult.None, login.DialogResult);
+
+                // an unreadable account file: its error is shown (after the message box) and 确定 returns to the form
+                button.PerformClick();
+                File.WriteAllText(UserLogPath, "");
+                using (var closer = new Timer { Interval = 300 })
+                {
+                    closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f != login).ToList().ForEach(f => f.Close());
+                    closer.Start();
+                    Assert.Equal("Root element is missing.", SignIn(login, "teacher", "123456"));
+                }
+                Assert.True(button.Enabled);
+                Assert.Equal(DialogResult.None, login.DialogResult);
             }
         }
 
@@ -94,7 +106,8 @@ namespace LorraLia.Tests
             Assert.Equal("岳麓实验中学", CurrentUser.SchoolName);
             Assert.Equal(3, CurrentUser.UserRole);
             Assert.Equal("teacher", Settings.Default.UserAccount);
-            Assert.Equal("123456", Settings.Default.UserPassWord);
+            Assert.False(CurrentUser.IsOldAccount);
+            Assert.NotEqual("123456", Settings.Default.UserPassWord);
             Assert.Equal("http://images.lorratro.example/Avatars/1001.jpg", Settings.Default.UserPhoto);
             var remembered = new UserLog().ReadUserLog(UserLogPath).Single();
             Assert.Equal("1001", remembered.UserId);
@@ -103,12 +116,24 @@ namespace LorraLia.Tests
             Assert.True(Stand.ServerGot("GET http://cm.lorratro.example/Manage/OnlineStatistics?token=" + CurrentUser.Token + "&OnlineStatus=1"));
             Assert.True(Stand.ServerGot("GET http://cm.lorratro.example/Manage/RecordAppInstall?"));
             Assert.Contains(">1</Installation>", File.ReadAllText(InstallationPath));
+
+            // the next start fills the remembered password; signing in without 记住密码 forgets it
+            using (var login = ShowLogin())
+            {
+                Assert.Equal("123456", Find<TextBox>(login, "txtUserPassWord").Text);
+                Find<CheckBox>(login, "chkRemember").Checked = false;
+                SignIn(login, "teacher", "123456");
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            Assert.Equal("", Settings.Default.UserPassWord);
+            Assert.Equal("", new UserLog().ReadUserLog(UserLogPath).Single().UserPassWord);
         }
 
         [Fact]
         public void ARememberedAccountFillsItsPasswordAndPhoto()
         {
             new UserLog().WiterXml(UserLogPath, new Users { UserId = "1004", UserAccount = "teacher2", UserPassWord = "654321", Remember = true });
+            new UserLog().WiterXml(UserLogPath, new Users { UserId = "1001", UserAccount = "teacher", UserPassWord = "", Remember = false });
             using (var login = ShowLogin())
             {
                 var accounts = Find<ComboBox>(login, "cmbUserAccount");
@@ -117,6 +142,10 @@ namespace LorraLia.Tests
                 Assert.Equal("654321", Find<TextBox>(login, "txtUserPassWord").Text);
                 Assert.Equal("******", Find<Label>(login, "lblPwd").Text);
                 Assert.Equal("http://images.lorratro.example/Avatars/1004.jpg", Find<PictureBox>(login, "pboxPhoto").ImageLocation);
+
+                accounts.SelectedIndex = 1;
+                Assert.Equal("", Find<TextBox>(login, "txtUserPassWord").Text);
+                Assert.False(Find<CheckBox>(login, "chkRemember").Checked);
             }
         }
 

@@ -57,9 +57,9 @@ namespace LorraLia
                 }
                 if (Properties.Settings.Default.Remember && Properties.Settings.Default.UserPassWord != null)
                 {
-                    txtUserPassWord.Text = Properties.Settings.Default.UserPassWord;
+                    txtUserPassWord.Text = UserLog.Unprotect(Properties.Settings.Default.UserPassWord);
                     this.lblPwd.Visible = true;
-                    var l = Properties.Settings.Default.UserPassWord.Length;
+                    var l = txtUserPassWord.Text.Length;
                     string xx = "";
                     for (int i = 0; i < l; i++)
                     {
@@ -102,6 +102,12 @@ namespace LorraLia
                             xx += "*";
                         }
                         lblPwd.Text = xx;
+                    }
+                    else
+                    {
+                        this.chkRemember.Checked = false;
+                        this.txtUserPassWord.Text = "";
+                        this.lblPwd.Visible = false;
                     }
                     this.pboxPhoto.ImageLocation = UrlExtension.UserHeader(long.Parse(users.UserId));
                 }
@@ -176,9 +182,13 @@ namespace LorraLia
                         ThreadPool.QueueUserWorkItem(this.GetLog, user.msg);
 
                         Properties.Settings.Default.UserAccount = cmbUserAccount.Text.Trim();
-                        if (chkRemember.Checked)//只有记住密码的情况下，当前密码才写入本地
+                        if (chkRemember.Checked)//只有记住密码的情况下，当前密码才加密写入本地
                         {
-                            Properties.Settings.Default.UserPassWord = txtUserPassWord.Text.Trim();
+                            Properties.Settings.Default.UserPassWord = UserLog.Protect(txtUserPassWord.Text.Trim());
+                        }
+                        else
+                        {
+                            Properties.Settings.Default.UserPassWord = "";
                         }
                         Properties.Settings.Default.Remember = chkRemember.Checked;
                         Properties.Settings.Default.Automatic = chkAutomatic.Checked;
@@ -205,9 +215,11 @@ namespace LorraLia
                         SetError("登录失败,请检查网络！");
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    MessageBox.Show("权限不足，请以管理员身份运行程序！");
+                    string error = ex is UnauthorizedAccessException ? "权限不足，请以管理员身份运行程序！" : ex.Message;
+                    MessageBox.Show(error);
+                    SetError(error);
                 }
             }
         }
@@ -275,7 +287,8 @@ namespace LorraLia
                             Integral = Convert.ToInt32(msg[0]["Integral"]),
                             UserName = Convert.ToString(msg[0]["UserName"]),
                             UserRole = GetUserRole(Convert.ToString(msg[0]["UserRole"])),
-                            UserFace = Convert.ToString(msg[0]["UserFace"])
+                            UserFace = Convert.ToString(msg[0]["UserFace"]),
+                            AccountCreateTime = (DateTime?)msg[0]["AccountCreateTime"]
                         }                        
                     };
                     //获取省市区
