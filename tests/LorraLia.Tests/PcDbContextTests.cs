@@ -30,7 +30,7 @@ namespace LorraLia.Tests
         {
             string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlliteEF6.db");
             File.Delete(database);
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../002_LorraLiaData/SqlliteEF6.sql");
+            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../LorraLia.Data/SqlliteEF6.sql");
             using (var sqlite = Process.Start(new ProcessStartInfo("sqlite3", "\"" + database + "\" \".read '" + schema + "'\"") { UseShellExecute = false }))
             {
                 sqlite.WaitForExit();
