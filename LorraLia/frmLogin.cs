@@ -60,12 +60,12 @@ namespace LorraLia
                     txtUserPassWord.Text = UserLog.Unprotect(Properties.Settings.Default.UserPassWord);
                     this.lblPwd.Visible = true;
                     var l = txtUserPassWord.Text.Length;
-                    string xx = "";
+                    string mask = "";
                     for (int i = 0; i < l; i++)
                     {
-                        xx += "*";
+                        mask += "*";
                     }
-                    lblPwd.Text = xx;
+                    lblPwd.Text = mask;
                 }
                 this.chkRemember.Checked = Properties.Settings.Default.Remember;
                 this.chkAutomatic.Checked = Properties.Settings.Default.Automatic;
@@ -96,12 +96,12 @@ namespace LorraLia
                         this.txtUserPassWord.Text = users.UserPassWord;
                         this.lblPwd.Visible = true;
                         var l = users.UserPassWord.Length;
-                        string xx = "";
+                        string mask = "";
                         for (int i = 0; i < l; i++)
                         {
-                            xx += "*";
+                            mask += "*";
                         }
-                        lblPwd.Text = xx;
+                        lblPwd.Text = mask;
                     }
                     else
                     {
@@ -265,8 +265,8 @@ namespace LorraLia
         {
             user = null;
             data = null;
-            string ur = "http://open.service.example/passport/login?appcode=YOUR_APP_CODE&format=json&logintype=1&UserAccount={0}&UserPwd={1}";//登录该url 获取用户信息
-            string url = string.Format(ur, Uri.EscapeDataString(userAccount), Uri.EscapeDataString(userPwd));
+            string urlFormat = "http://open.service.example/passport/login?appcode=YOUR_APP_CODE&format=json&logintype=1&UserAccount={0}&UserPwd={1}";//登录该url 获取用户信息
+            string url = string.Format(urlFormat, Uri.EscapeDataString(userAccount), Uri.EscapeDataString(userPwd));
             string result = new RequestHelp().GetWebRequest(url, "GET", null, Encoding.UTF8);
             if (!string.IsNullOrEmpty(result))
             {
@@ -294,13 +294,13 @@ namespace LorraLia
                     //获取省市区
                     try
                     {
-                        string ur2 = "http://open.service.example/basedata/GetSchoolList?appcode=YOUR_APP_CODE&format=json&SchoolId=" + user.msg.SchoolId;
-                        string re2 = new RequestHelp().GetWebRequest(ur2, "GET", null, Encoding.UTF8);
-                        JObject obj2 = JObject.Parse(re2);
-                        JToken msg2 = obj2.GetValue("Items");
-                        user.msg.Province = Convert.ToString(msg2[0]["Province"]);
-                        user.msg.City = Convert.ToString(msg2[0]["City"]);
-                        user.msg.Area = Convert.ToString(msg2[0]["Area"]);
+                        string schoolListUrl = "http://open.service.example/basedata/GetSchoolList?appcode=YOUR_APP_CODE&format=json&SchoolId=" + user.msg.SchoolId;
+                        string schoolListResult = new RequestHelp().GetWebRequest(schoolListUrl, "GET", null, Encoding.UTF8);
+                        JObject schoolList = JObject.Parse(schoolListResult);
+                        JToken schools = schoolList.GetValue("Items");
+                        user.msg.Province = Convert.ToString(schools[0]["Province"]);
+                        user.msg.City = Convert.ToString(schools[0]["City"]);
+                        user.msg.Area = Convert.ToString(schools[0]["Area"]);
                     }
                     catch
                     {

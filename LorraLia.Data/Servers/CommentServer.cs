@@ -22,14 +22,14 @@ namespace LorraLia.Data.Servers
         public static IList<Comment> GetByUserId(long userId, int pageIndex, int pageSize)
         {
             List<Comment> comments = new List<Comment>();
-            IList<Parameter> urldic = new List<Parameter>();
-            urldic.Add(new Parameter("userId", userId, ParameterType.QueryString));
-            urldic.Add(new Parameter("pageIndex", pageIndex, ParameterType.QueryString));
-            urldic.Add(new Parameter("pageSize", pageSize, ParameterType.QueryString));
+            IList<Parameter> parameters = new List<Parameter>();
+            parameters.Add(new Parameter("userId", userId, ParameterType.QueryString));
+            parameters.Add(new Parameter("pageIndex", pageIndex, ParameterType.QueryString));
+            parameters.Add(new Parameter("pageSize", pageSize, ParameterType.QueryString));
 
             try
             {
-                var json = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetMyAt, urldic, Method.GET);
+                var json = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetMyAt, parameters, Method.GET);
                 if (json.st == 0)
                 {
                     dynamic jsondate = json.msg.list;

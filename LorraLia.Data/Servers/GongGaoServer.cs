@@ -28,10 +28,10 @@ namespace LorraLia.Data.Servers
             parameters.Add(new Parameter("currpage", pageInde, ParameterType.QueryString));
             try
             {
-                var jsonStr = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetGongGao, parameters, Method.GET);
-                if (jsonStr.st == 0)
+                var json = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetGongGao, parameters, Method.GET);
+                if (json.st == 0)
                 {
-                    var data = jsonStr.msg;
+                    var data = json.msg;
                     foreach (var item in data)
                     {
                         list.Add(new GongGao

@@ -25,8 +25,8 @@ namespace LorraLia.Data.Servers
                 var json = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetMessage, parameters, Method.GET);
                 if (json.st == 0)
                 {
-                    var list2 = json.msg.list;
-                    foreach (var item in list2)
+                    var messages = json.msg.list;
+                    foreach (var item in messages)
                     {
                         list.Add(new Message()
                         {

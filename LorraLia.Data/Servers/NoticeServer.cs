@@ -30,20 +30,20 @@ namespace LorraLia.Data.Servers
 
             try
             {
-                var s = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetNotice, para, Method.GET);
-                if (s.st == 0)
+                var json = HttpRequestHelp.GetJsonDateByUrl(_url, SetConfig.GetNotice, para, Method.GET);
+                if (json.st == 0)
                 {
-                    var a = s.msg.list;//通知列表
+                    var notices = json.msg.list;//通知列表
                     //循环通知列表添加到返回列表
-                    foreach (var item in a)
+                    foreach (var item in notices)
                     {
-                        Notice v = new Notice();
-                        v.UserId = item.UserId;
-                        v.UserName = item.UserName;
-                        v.Body = StringHelp.RemoveHtmlTags(Convert.ToString(item.Body));
-                        v.CreateTime = Convert.ToDateTime(item.DateTime).ToString("M月d日");
-                        v.NoticesId = item.NoticesId;
-                        list.Add(v);
+                        Notice notice = new Notice();
+                        notice.UserId = item.UserId;
+                        notice.UserName = item.UserName;
+                        notice.Body = StringHelp.RemoveHtmlTags(Convert.ToString(item.Body));
+                        notice.CreateTime = Convert.ToDateTime(item.DateTime).ToString("M月d日");
+                        notice.NoticesId = item.NoticesId;
+                        list.Add(notice);
                     }
                 }
             }
