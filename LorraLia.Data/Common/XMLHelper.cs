@@ -16,10 +16,8 @@ namespace LorraLia.Data.Common
                 var xmlDoc = new XmlDocument();
                 xmlDoc.XmlResolver = null;
                 xmlDoc.LoadXml(xmlStr);
-                XmlElement xmlElem = null;
-                xmlElem = xmlDoc.DocumentElement;
-                XmlNodeList nodes = null;
-                nodes = xmlElem.SelectNodes(nodestr);
+                XmlElement xmlElem = xmlDoc.DocumentElement;
+                XmlNodeList nodes = xmlElem.SelectNodes(nodestr);
                 foreach (XmlNode node in nodes)
                 {
                     ret.Add(node.InnerText);

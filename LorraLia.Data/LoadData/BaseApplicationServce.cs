@@ -15,8 +15,7 @@ namespace LorraLia.Data.LoadData
                 var myXmlDoc = new XmlDocument();
                 myXmlDoc.Load("http://update.example/updateversion.xml");
 
-                XmlElement root = null;
-                root = myXmlDoc.DocumentElement;
+                XmlElement root = myXmlDoc.DocumentElement;
                 XmlNodeList nodes = null;
                 if (root != null)
                 {
