@@ -1,5 +1,7 @@
 namespace LorraLia.Data.Models
 {
+    using LorraLia.Data.Enums;
+
     public class Comment
     {
 
@@ -46,13 +48,13 @@ namespace LorraLia.Data.Models
                 string str = "";
                 switch (this.TypeId)
                 {
-                    case 1:
+                    case (int)ApplicationType.Microblog:
                         str = "微博：" + this.ObjectBody;
                         break;
-                    case 2:
+                    case (int)ApplicationType.BlogThread:
                         str = "日志：" + this.ObjectBody;
                         break;
-                    case 3:
+                    case (int)ApplicationType.Photo:
                         str = "照片：" + this.ObjectBody;
                         break;
                 }
@@ -67,13 +69,13 @@ namespace LorraLia.Data.Models
                 string str = "";
                 switch (this.TypeId)
                 {
-                    case 1:
+                    case (int)ApplicationType.Microblog:
                         str = LorraLia.Data.Common.UrlExtension.MicroblogUrl(this.UserId,this.ObjectId);
                         break;
-                    case 2:
+                    case (int)ApplicationType.BlogThread:
                         str = LorraLia.Data.Common.UrlExtension.BlogUrl(this.UserId, this.ObjectId);
                         break;
-                    case 3:
+                    case (int)ApplicationType.Photo:
                         str = LorraLia.Data.Common.UrlExtension.PhotoUrl(this.UserId, this.ObjectId);
                         break;
                 }

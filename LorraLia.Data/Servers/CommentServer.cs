@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using LorraLia.Data.Models;
 using LorraLia.Data.Common;
+using LorraLia.Data.Enums;
 using RestSharp;
 
 namespace LorraLia.Data.Servers
@@ -45,7 +46,7 @@ namespace LorraLia.Data.Servers
                             ObjectBody = data.ObjectBody,
                             CommentId = data.CommenId,
                             TypeId = data.TypeId,
-                            ObjectId = data.TypeId == 1 ? data.MicroblogId : (data.TypeId == 2 ? data.BlogId : (data.TypeId == 3 ? data.PhtotId : 0))
+                            ObjectId = data.TypeId == (int)ApplicationType.Microblog ? data.MicroblogId : (data.TypeId == (int)ApplicationType.BlogThread ? data.BlogId : (data.TypeId == (int)ApplicationType.Photo ? data.PhtotId : 0))
                         });
                     }
                 }
